@@ -1,5 +1,6 @@
 using System;
 using XmlSerializableEx;
+using Button = LLJoyLib.Button;
 
 
 namespace LLJoyGUI {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using XmlSerializableEx;
+using Button = LLJoyLib.Button;
 
 namespace LLJoyGUI
 {
@@ -226,7 +227,7 @@ namespace LLJoyGUI
                 return -1;
             }
             else
-            if ((a.original_.vrt_ != Virtual.Mask) && (b.original_.vrt_ != Virtual.Mask))
+            if ((a.original_.vrt_ != LLJoyLib.VrtBtn.Mask) && (b.original_.vrt_ != LLJoyLib.VrtBtn.Mask))
             {
                 return (int)a.original_.vrt_ - (int)b.original_.vrt_;
             }

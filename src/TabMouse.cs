@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Button = LLJoyLib.Button;
 using System.Collections.Generic;
 
 namespace LLJoyGUI
@@ -353,7 +354,7 @@ namespace LLJoyGUI
                     DataPage page = form_.GetSelectedPageData();
                     page_ = page;
                     function_ = null;
-                    form_.SetSelectedFunction(null);
+                    form_.SetSelectedFunction(null, -1);
                     show_ = show;
                 }
                 else
@@ -363,7 +364,7 @@ namespace LLJoyGUI
                     {
                         page_ = page;
                         function_ = null;
-                        form_.SetSelectedFunction(null);
+                        form_.SetSelectedFunction(null, -1);
                     }
                     else
                     {
@@ -799,7 +800,7 @@ namespace LLJoyGUI
             {
                 paint_ = false;
 
-                Window.SendMessage(Handle, (uint)WINMSG.WM_PAINT, 0, 0);
+                Window.SendMessage(Handle, (int)WINMSG.WM_PAINT, 0, 0);
             }
         }
 
@@ -1081,7 +1082,7 @@ namespace LLJoyGUI
             }
             else
             {
-                form_.SetSelectedFunction(null);
+                form_.SetSelectedFunction(null, -1);
             }
             // For a cut, the source is removed from its own page only after the copy exists, so
             // the data is moved rather than lost.

@@ -1284,7 +1284,7 @@ namespace LLJoyGUI
                     pageIndex = pageIndex > cb.Items.Count - 1 ? cb.Items.Count - 1 : pageIndex;
                     page = profile.page_[pageIndex];
                     UpdatePageList(profile, page);
-                    form_.ChangeFunction(profile, page);
+                    form_.ChangeFunction(profile, page, null);
                     // The index is set after UpdatePageList, so the combo ends up on the clamped
                     // position.
                     cb.SetIndex(pageIndex);
@@ -1292,7 +1292,7 @@ namespace LLJoyGUI
                 else
                 {
                     UpdatePageList(profile);
-                    form_.ChangeFunction(profile);
+                    form_.ChangeFunction(profile, null, null);
                     cb.SetIndex(-1);
                 }
             }

@@ -1,0 +1,16 @@
+using Xunit;
+
+namespace LLJoyGUI.Tests
+{
+    public class RuleTests
+    {
+        [Fact]
+        public void RemoveIndexPicksTheEntryBeforeTheRemovedOne()
+        {
+            Assert.Equal(-1, General.CheckRemoveIndex(1, 0));
+            Assert.Equal(2, General.CheckRemoveIndex(5, 3));
+            Assert.Equal(2, General.CheckRemoveIndex(4, 5));
+            Assert.Equal(0, General.CheckRemoveIndex(3, 0));
+        }
+    }
+}
