@@ -290,7 +290,6 @@ namespace LLJoyGUI
 							//ファンクションリストを更新
 							if (selectPage_ != null) {
 								List<DataFunction> functions = selectPage_.GetDisplayList();
-								functions[22].ToString();
 						        listBoxImportFunction.Items.AddRange(functions.ToArray());
 						        if (listBoxImportFunction.Items.Count > 0){
 						            listBoxImportFunction.SelectedIndex = 0;
@@ -460,6 +459,7 @@ namespace LLJoyGUI
 							resource_.GetLabel("Import.CofirmCaption", "Import Comfirmation"),
 							MessageBoxButtons.OKCancel, 
 							MessageBoxIcon.Warning) == DialogResult.OK) {
+						form_.data_.group_.Remove(item);
 						item = null;
 					}
 				}
@@ -487,6 +487,7 @@ namespace LLJoyGUI
 					update_ = false;
 					UpdateImport();
 				} else {
+					update_ = false;
 					form_.DisplayStatus(resource_.GetMessage("Import.NotAddAlready", "cannot add a already existed group name."), Status.Error);
 				}
 			} else {

@@ -789,7 +789,7 @@ namespace LLJoyGUI {
             update_ = true;
             var pto = (ComboBox)sender;
 
-            if (!CheckJoystickIndex()) return;
+            if (!CheckJoystickIndex()) { update_ = false; return; }
 
             form_.DisableTreeEvent();
             DataJoystick joystick = form_.data_.joystick_[pto.SelectedIndex];
