@@ -538,15 +538,19 @@ namespace LLJoyGUI {
 			}
 			DisableTreeEvent();
 			if (dataProfile_ != null) { resource_.SetLastProfile(dataProfile_.name_); }
-			treeViewMain.Nodes.Clear();
-			if(data_ != null) { data_.ClearAllData(); }
 
-			// On a failed load this returns false after the tree has already been cleared.
-			data_ = DataRoot.LoadData(path);
-			if (data_ == null) {
+			// The file is read before anything is cleared. On a failed load the current data, tree
+			// and runtime registry stay as they are, and the failure is reported.
+			DataRoot data = DataRoot.LoadData(path);
+			if (data == null) {
+				DataRoot.root_ = data_;
 				EnableTreeEvent();
+				DisplayStatus(resource_.GetMessage("Form.NotReload", "Cannot reload data"), Status.Error);
 				return false;
 			}
+			treeViewMain.Nodes.Clear();
+			if(data_ != null) { data_.ClearAllData(); }
+			data_ = data;
 
 			// A failure here is only reported. Joysticks are still matched and the method returns
 			// true.
