@@ -132,10 +132,20 @@ namespace LLJoyGUI.Tests
         /// </summary>
         public void Input(string line)
         {
-            Form.Activate();
+            Activate();
             Pump(() => false, 200);
             File.AppendAllText(InputPath, line + "\n");
             Pump(() => false, 600);
+        }
+
+        /// <summary>
+        /// Xvfb has no window manager, so the window never gets the activation a user's click
+        /// gives it; this raises it, and the program tells the runtime to report input.
+        /// </summary>
+        public void Activate()
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Form, new object[] { EventArgs.Empty });
         }
 
         public string Status => Find<TextBox>("textBoxStatus").Text;

@@ -236,7 +236,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    Activate(app);
+                    app.Activate();
                     app.MenuItem("DisableLLJoy").PerformClick();
                     Assert.Equal("Disabled LLJoy", app.Status);
                     Assert.True(app.MenuItem("DisableLLJoy").Checked);
@@ -321,7 +321,7 @@ namespace LLJoyGUI.Tests
                 using (var app = new App())
                 {
                     AddProfile(app, "Kept");
-                    Activate(app);
+                    app.Activate();
                     app.MenuItem("ResetLLJoy").PerformClick();
                     Assert.Equal("Did reset LLJoy", app.Status);
                     Assert.Equal("Kept", app.Find<ComboBox>("comboBoxProfile").Text);
@@ -372,16 +372,6 @@ namespace LLJoyGUI.Tests
         {
             var menu = App.Field<NotifyIcon>(app.Form, "notifyIcon").ContextMenuStrip;
             return menu.Items.Cast<ToolStripItem>().First(i => i.Text.Replace("&", "") == text);
-        }
-
-        /// <summary>
-        /// Xvfb has no window manager, so the window never gets the activation a user's click
-        /// gives it; this raises it, and the program tells the runtime to report input.
-        /// </summary>
-        static void Activate(App app)
-        {
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(app.Form, new object[] { EventArgs.Empty });
         }
     }
 }
