@@ -464,7 +464,7 @@ namespace LLJoyGUI {
 					case Keys.Delete:
 						if (dataPage_ != null && ConfirmDeleteDialog(
 													resource_.GetMessage("Form.DeletePage.Caption", "Confirmation Deletion"),
-													resource_.GetMessage("Form.DeletePage.Body", "Are you sure to delete this profile?") + "\r\n\"" + dataPage_.name_ + "\"")) {
+													resource_.GetMessage("Form.DeletePage.Body", "Are you sure to delete this page?") + "\r\n\"" + dataPage_.name_ + "\"")) {
 							OnTreePageDelete(sender, e);
 							effectKey_ = true;
 						}

@@ -2596,7 +2596,9 @@ namespace LLJoyGUI {
 			TreeNode node = treeViewMain.GetNodeAt(e.X, e.Y);
 			if (!treeEventSemaphore_.IsEnable()) { return; }
 			treeEventSemaphore_.Disable();
-			if (node != null) {
+			// Only a press and release on the same node count: selecting on the press may have
+			// collapsed nodes and moved another one under the pointer.
+			if (node != null && node == mouseDown_) {
 				OnTreeNode(node);
 
 				// The menu opens only for a right-click that starts and ends on the same node.

@@ -968,7 +968,8 @@ namespace LLJoyGUI {
             if (update_ || joystick_ == null || selectedAssign_ == -1) return;
             form_.DisableTreeEvent();
             update_ = true;
-            List<FuncData> fList = form_.axisBtn_.GetFuncList(joystick_.xinput_);
+            // The same entries the assigned list shows, hats 2 to 4 included.
+            List<FuncData> fList = form_.axisBtn_.GetFuncList(joystick_.xinput_, !joystick_.xinput_, true, false, false, false, true, true, false);
 
             FuncData src = fList.FirstOrDefault(o => o.IconizeName() == (string)listBoxAjustFunc.Items[listBoxAjustFunc.SelectedIndex]);
             if (src != null) {
