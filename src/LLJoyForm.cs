@@ -1350,8 +1350,8 @@ namespace LLJoyGUI {
 				list.Add(0x4062u);
 			}
 
-			// Repainting is skipped when the sum of the new codes equals the sum of the previous
-			// ones. The first call always repaints because the previous list is null.
+			// Repainting is skipped when the new codes equal the previous ones. The first call
+			// always repaints because the previous list is null.
 			bool changed = false;
 			if ((coloredXYZRotList_ == null) && (list != null)) {
 				changed = true;
@@ -1360,7 +1360,7 @@ namespace LLJoyGUI {
 				changed = true;
 
 			} else if ((coloredXYZRotList_ != null) && (list != null)) {
-				if (list.Sum(s => (long)s) != coloredXYZRotList_.Sum(s => (long)s)) {
+				if (!list.SequenceEqual(coloredXYZRotList_)) {
 					changed = true;
 				}
 			}
@@ -1485,7 +1485,7 @@ namespace LLJoyGUI {
 				changed = true;
 
 			} else if ((coloredPairList_ != null) && (list.Count != 0)) {
-				if (coloredPairList_.Sum(s => (long)s) != list.Sum(s => (long)s)) {
+				if (!coloredPairList_.SequenceEqual(list)) {
 					changed = true;
 				}
 			}
@@ -1535,7 +1535,7 @@ namespace LLJoyGUI {
 				changed = true;
 
 			} else if ((coloredSliderTriggerList_ != null) && (list != null)) {
-				if (coloredSliderTriggerList_.Sum(s => (long)s) != list.Sum(s => (long)s)) {
+				if (!coloredSliderTriggerList_.SequenceEqual(list)) {
 					changed = true;
 				}
 			}
@@ -1603,7 +1603,7 @@ namespace LLJoyGUI {
 				changed = true;
 
 			} else if ((coloredPovList_ != null) && (list != null)) {
-				if (coloredPovList_.Sum(s => (long)s) != list.Sum(s => (long)s)) {
+				if (!coloredPovList_.SequenceEqual(list)) {
 					changed = true;
 				}
 			}
@@ -1646,7 +1646,7 @@ namespace LLJoyGUI {
 				changed = true;
 
 			} else if ((coloredButtonList_ != null) && (list != null)) {
-				if (coloredButtonList_.Sum(s => (long)s) != list.Sum(s => (long)s)) {
+				if (!coloredButtonList_.SequenceEqual(list)) {
 					changed = true;
 				}
 			}
