@@ -8,12 +8,12 @@ namespace LLJoyGUI
 	public static class ControlExtension
 	{
 		/// <summary>
-		/// Assigns only on a real change, so EnabledChanged is not raised for the current state.
+		/// Always assigns: Enabled reads false while a parent is disabled, so comparing with it
+		/// would leave such a control enabled. The setter raises EnabledChanged only on a change.
 		/// </summary>
 		public static void SetEnable(this Control control, bool state)
 		{
-			if (control.Enabled != state)
-				control.Enabled = state;
+			control.Enabled = state;
 		}
 
 		/// <summary>

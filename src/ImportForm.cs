@@ -420,7 +420,7 @@ namespace LLJoyGUI
 			UpdateImport();
 		}
 		private void OnCloseClick(object sender, EventArgs e){
-			Hide();
+			Close();
 		}
 		private void OnCheckedProfileChanged(object sender, EventArgs e){
 			if (update_ == true) return;

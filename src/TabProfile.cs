@@ -1614,6 +1614,7 @@ namespace LLJoyGUI
 
             updatePage_ = false;
             page.UpdatePage();
+            page.SortFunction();
             page.UpdateTree();
             UpdatePageList(profile, page);
             form_.EnableTreeEvent();
