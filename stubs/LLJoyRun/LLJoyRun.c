@@ -283,7 +283,7 @@ EXPORT bool API_BeginLLJ(void) {
     if (!begun) {
         clear_registry();
         load_joysticks();
-        control = report = false; watching = true; paused = 0; stopping = false;
+        control = false; watching = true; paused = 0; stopping = false;
         input_start();
         begun = pthread_create(&worker, NULL, work, NULL) == 0;
     }

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -73,8 +74,10 @@ namespace LLJoyGUI.Tests
             Environment.SetEnvironmentVariable("LLJOYRUN_JOYSTICKS", pads);
             Environment.SetEnvironmentVariable("LLJOYRUN_INPUT", InputPath);
             Environment.SetEnvironmentVariable("LLJOYRUN_LOG", LogPath);
-            // The data tree's text resource is static; a new user folder needs a new one.
+            // The data tree's text resource and the default profile are static; a new user
+            // folder needs them afresh.
             DataRoot.resource_ = null;
+            DataRoot.defaultProfile_ = "";
             timer_.Tick += (s, e) => AnswerDialogs();
             timer_.Start();
             seed?.Invoke(this);
@@ -138,14 +141,28 @@ namespace LLJoyGUI.Tests
             Pump(() => false, 600);
         }
 
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int count);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+
         /// <summary>
-        /// Xvfb has no window manager, so the window never gets the activation a user's click
-        /// gives it; this raises it, and the program tells the runtime to report input.
+        /// Makes the window the active one as a window manager would (Xvfb runs none, so the
+        /// window is never activated and the program never tells the runtime to report input): a
+        /// window manager names the active window in the root's _NET_ACTIVE_WINDOW, and Mono
+        /// answers that with WM_ACTIVATE.
         /// </summary>
         public void Activate()
         {
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Form, new object[] { EventArgs.Empty });
+            const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            var hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+            var window = hwnd.GetMethod("ObjectFromHandle", any).Invoke(null, new object[] { Form.Handle });
+            IntPtr whole = (IntPtr)hwnd.GetField("whole_window", any).GetValue(window);
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33 /* XA_WINDOW */, 32, 0, ref whole, 1);
+            XCloseDisplay(display);
+            Pump(() => false, 300);
         }
 
         public string Status => Find<TextBox>("textBoxStatus").Text;
@@ -187,8 +204,12 @@ namespace LLJoyGUI.Tests
         /// </summary>
         public static T Field<T>(object owner, string name)
         {
-            var field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-            return (T)field.GetValue(owner);
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         public DataRoot Data => Form.data_;

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -271,11 +272,13 @@ namespace LLJoyGUI.Tests
             Application.AddMessageFilter(loop);
             try
             {
-                app.Form.Activate();
+                app.Activate();
                 box.Focus();
                 App.Pump(() => box.Focused);
-                // The X server releases the key when xdotool ends, so it stays alive meanwhile.
-                using (var xdotool = Process.Start("xdotool", "keydown " + key + " sleep 0.3 keyup " + key))
+                // Without a window manager the keys go to the window under the pointer. The X
+                // server releases the key when xdotool ends, so it stays alive meanwhile.
+                var at = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+                using (var xdotool = Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " keydown " + key + " sleep 0.3 keyup " + key))
                 {
                     App.Pump(() => xdotool.HasExited);
                 }

@@ -152,7 +152,6 @@ namespace LLJoyGUI.Tests
                 finally
                 {
                     app.Dispose();
-                    DataRoot.defaultProfile_ = ""; // a static, read by the next window too
                 }
             });
         }
@@ -196,7 +195,7 @@ namespace LLJoyGUI.Tests
                     Assert.Equal(@"C:\Windows\Media\chimes.wav", app.Find<TextBox>("textBoxStepUpSoundPath", sound).Text);
                     string wav = Path.Combine(app.Folder, "step.wav");
                     File.WriteAllText(wav, "RIFF");
-                    Answer(app, () => app.Find<Button>("buttonSoundStepUp", sound).PerformClick(), f => AnswerFile(f, wav));
+                    Answer(app, () => app.Find<Button>("buttonSoundStepUp", sound).PerformClick(), f => App.AnswerFileDialog(f, wav));
                     Assert.Equal(wav, app.Find<TextBox>("textBoxStepUpSoundPath", sound).Text);
                     Assert.Contains("LastSoundFolder=" + app.Folder, File.ReadAllText(app.IniPath));
                     app.Find<TextBox>("textBoxClicksSoundPath", sound).Text = "/sounds/clicks.wav";
@@ -260,7 +259,7 @@ namespace LLJoyGUI.Tests
                     string shown = null;
                     Answer(app, () => Click(app, "buttonProfileImport"),
                         f => Is(f, () => Later(f, () => app.Find<Button>("buttonExternalOpen", f).PerformClick())),
-                        f => AnswerFile(f, prf),
+                        f => App.AnswerFileDialog(f, prf),
                         f => Is(f, () =>
                         {
                             shown = app.Find<TextBox>("textBoxExternalProfile", f).Text;
@@ -607,7 +606,7 @@ namespace LLJoyGUI.Tests
                             afterDelete = groups();
                             Later(f, () => app.Find<Button>("buttonImportGroup", f).PerformClick());
                         }),
-                        f => AnswerFile(f, grp),
+                        f => App.AnswerFileDialog(f, grp),
                         f => Is(f, () =>
                         {
                             combo.SelectedIndex = combo.Items.Cast<DataGroup>().ToList().FindIndex(g => g.name_ == "Two(1)");
@@ -756,7 +755,7 @@ namespace LLJoyGUI.Tests
         /// <summary>Fills the watched process path with the "..." button's file dialog.</summary>
         static void Browse(App app, string path)
         {
-            Answer(app, () => Click(app, "buttonAssignExeFileOpen"), f => AnswerFile(f, path));
+            Answer(app, () => Click(app, "buttonAssignExeFileOpen"), f => App.AnswerFileDialog(f, path));
         }
 
         static Exception failure_;
@@ -801,19 +800,5 @@ namespace LLJoyGUI.Tests
             try { action(); }
             catch (Exception e) { failure_ = e; f.Close(); }
         }));
-
-        /// <summary>
-        /// Answers a Mono file dialog with path. (App.AnswerFileDialog looks for FileDialog's
-        /// private fields on the derived dialog type, finds none and throws in the timer.)
-        /// </summary>
-        static bool AnswerFile(Form dialog, string path)
-        {
-            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
-            var owner = dialog.GetType().GetField("owner", any)?.GetValue(dialog) as FileDialog;
-            if (owner == null) return false;
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(owner)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(owner)).PerformClick();
-            return true;
-        }
     }
 }
