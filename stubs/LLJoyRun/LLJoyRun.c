@@ -661,7 +661,8 @@ EXPORT bool API_CheckParentProcess(W name) {   /* true: a process of that name e
     bool found = false;
     for (int i = 0; i < cnt && !found; i++)
         found = !strcasecmp(r[i].comm, n) || (strlen(r[i].comm) == 15 && !strncasecmp(r[i].comm, n, 15))
-             || (r[i].exe && !strcasecmp(base_of(r[i].exe), n)) || (r[i].arg0 && !strcasecmp(base_of(r[i].arg0), n));
+             || (r[i].exe && !strcasecmp(base_of(r[i].exe), n))
+             || (r[i].arg0 && (!strcasecmp(base_of(r[i].arg0), n) || !strcasecmp(r[i].arg0, n)));
     free_runs(r, cnt);
     free(n);
     return found;
