@@ -5,20 +5,20 @@ using XmlSerializableEx;
 namespace LLJoyGUI
 {
     /// <summary>
-    /// Two times in milliseconds (0 to 60000), time1_ in the low and time2_ in the high 16 bits of
-    /// the raw_ word the runtime receives. The text form is "time1,time2".
+    /// Two values, the first in the low and the second in the high 16 bits of the raw_ word the
+    /// runtime receives. The text form is "first,second".
     /// </summary>
-    public class TimeHolder : XmlSerializableElement
+    public class WordPairHolder : XmlSerializableElement
     {
         public uint raw_ { get; set; }
 
-        public uint time1_
+        protected uint first_
         {
             get { return BitSet.GetBits(raw_, 16, 0); }
             set { raw_ = BitSet.SetBits(raw_, value, 16, 0); }
         }
 
-        public uint time2_
+        protected uint second_
         {
             get { return BitSet.GetBits(raw_, 16, 16); }
             set { raw_ = BitSet.SetBits(raw_, value, 16, 16); }
@@ -27,49 +27,34 @@ namespace LLJoyGUI
         public override void ToRead(string str)
         {
             string[] t = str.Split(',');
-            time1_ = (t.Length > 0 && t[0].Length > 0) ? UInt32.Parse(t[0]) : 0;
-            time2_ = (t.Length > 1) ? UInt32.Parse(t[1]) : 0;
+            first_ = (t.Length > 0 && t[0].Length > 0) ? UInt32.Parse(t[0]) : 0;
+            second_ = (t.Length > 1) ? UInt32.Parse(t[1]) : 0;
         }
 
         public override string ToWrite()
         {
-            return time1_.ToString() + "," + time2_.ToString();
+            return first_.ToString() + "," + second_.ToString();
         }
+    }
+
+    /// <summary>
+    /// Two times in milliseconds (0 to 60000).
+    /// </summary>
+    public class TimeHolder : WordPairHolder
+    {
+        public uint time1_ { get { return first_; } set { first_ = value; } }
+        public uint time2_ { get { return second_; } set { second_ = value; } }
     }
 }
 
 namespace LLJoyCommon
 {
     /// <summary>
-    /// Two threshold levels in percent, level1_ in the low and level2_ in the high 16 bits of the
-    /// raw_ word the runtime receives. The text form is "level1,level2".
+    /// Two threshold levels in percent.
     /// </summary>
-    public class LevelHolder : XmlSerializableElement
+    public class LevelHolder : WordPairHolder
     {
-        public uint raw_ { get; set; }
-
-        public uint level1_
-        {
-            get { return BitSet.GetBits(raw_, 16, 0); }
-            set { raw_ = BitSet.SetBits(raw_, value, 16, 0); }
-        }
-
-        public uint level2_
-        {
-            get { return BitSet.GetBits(raw_, 16, 16); }
-            set { raw_ = BitSet.SetBits(raw_, value, 16, 16); }
-        }
-
-        public override void ToRead(string str)
-        {
-            string[] t = str.Split(',');
-            level1_ = (t.Length > 0 && t[0].Length > 0) ? UInt32.Parse(t[0]) : 0;
-            level2_ = (t.Length > 1) ? UInt32.Parse(t[1]) : 0;
-        }
-
-        public override string ToWrite()
-        {
-            return level1_.ToString() + "," + level2_.ToString();
-        }
+        public uint level1_ { get { return first_; } set { first_ = value; } }
+        public uint level2_ { get { return second_; } set { second_ = value; } }
     }
 }

@@ -59,8 +59,7 @@ namespace LLJoyGUI.Tests
 
         static XElement SavedJoystick(App app, string guid)
         {
-            app.MenuItem("Save").PerformClick();
-            return XDocument.Load(app.DataPath).Descendants("Joystick").Single(j => (string)j.Element("Guid") == guid);
+            return app.SaveData().Descendants("Joystick").Single(j => (string)j.Element("Guid") == guid);
         }
 
         static void Run(string command)

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -213,6 +214,27 @@ namespace LLJoyGUI.Tests
         }
 
         public DataRoot Data => Form.data_;
+
+        /// <summary>
+        /// Adds a profile as a user does: its name in the Profile tab's combo, then Add.
+        /// </summary>
+        public DataProfile AddProfile(string name)
+        {
+            Find<ComboBox>("comboBoxProfile").Text = name;
+            Find<Button>("buttonProfileAddProfile").PerformClick();
+            Pump(() => false, 100);
+            return Data.profile_.FirstOrDefault(p => p.name_ == name);
+        }
+
+        /// <summary>
+        /// File > Save Profile, then the data file as saved.
+        /// </summary>
+        public XDocument SaveData()
+        {
+            MenuItem("Save").PerformClick();
+            Pump(() => false, 100);
+            return XDocument.Load(DataPath);
+        }
 
         public static void Assert(bool condition, string message)
         {

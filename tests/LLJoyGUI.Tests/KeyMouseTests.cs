@@ -19,7 +19,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    var page = AddProfile(app, "P1");
+                    var page = app.AddProfile("P1").page_[0];
                     var function = Select(app, page, 0x30000);
                     Assert.Same(app.Find<TabPage>("tabPageKey"), app.Find<TabControl>("tabControl").SelectedTab);
                     // The step-up group, with the wait box, is closed behind the licence.
@@ -56,7 +56,7 @@ namespace LLJoyGUI.Tests
                     Assert.Equal("Jump", function.GetNode().ToolTipText);
                     Assert.DoesNotContain("error", app.Status);
 
-                    var saved = Save(app).Single(f => (string)f.Element("Assign") == "30000");
+                    var saved = app.SaveData().Descendants("Function").ToArray().Single(f => (string)f.Element("Assign") == "30000");
                     Assert.Equal("41,1b,0,0", (string)saved.Element("Data1"));
                     Assert.Equal("Jump", (string)saved.Element("Label"));
                     var func = new FuncHolder();
@@ -74,7 +74,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    var page = AddProfile(app, "P1");
+                    var page = app.AddProfile("P1").page_[0];
                     var original = Select(app, page, 0x30000);
                     Press(app, app.Find<TextBox>("textBoxKey11"), "b");
                     var nodes = page.GetNode().Nodes;
@@ -106,7 +106,7 @@ namespace LLJoyGUI.Tests
                     Assert.Equal("*[BTN03]=[Clear]", nodes[16].Text);
                     Assert.DoesNotContain("error", app.Status);
 
-                    var saved = Save(app).Where(f => (string)f.Element("Assign") == "30000").ToList();
+                    var saved = app.SaveData().Descendants("Function").ToArray().Where(f => (string)f.Element("Assign") == "30000").ToList();
                     Assert.Single(saved);
                     Assert.Equal("0", (string)saved[0].Element("Func"));
                     Assert.Equal("0,0,0,0", (string)saved[0].Element("Data1"));
@@ -121,7 +121,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    var page = AddProfile(app, "P1");
+                    var page = app.AddProfile("P1").page_[0];
                     var function = Select(app, page, 0xC011);
                     app.Find<TabControl>("tabControl").SelectedTab = app.Find<TabPage>("tabPageMouse");
                     App.Pump(() => false, 100);
@@ -146,7 +146,7 @@ namespace LLJoyGUI.Tests
                         function.GetNode().Text);
                     Assert.DoesNotContain("error", app.Status);
 
-                    var saved = Save(app).Single(f => (string)f.Element("Assign") == "c011");
+                    var saved = app.SaveData().Descendants("Function").ToArray().Single(f => (string)f.Element("Assign") == "c011");
                     Assert.Equal("8192,300", (string)saved.Element("Pos1"));
                     var data = new KeyMseHolder();
                     data.ToRead((string)saved.Element("Data1"));
@@ -166,7 +166,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    var page = AddProfile(app, "P1");
+                    var page = app.AddProfile("P1").page_[0];
                     // Every field of a key function, with combination and shift buttons.
                     var key = page.FindFunction(0x70000);
                     key.func_.action_ = FuncAction.Key;
@@ -209,7 +209,7 @@ namespace LLJoyGUI.Tests
                     // Every assignment's name is a key of the iconize table.
                     Assert.All(page.function_, f => Assert.True(DataRoot.Iconize(f.assign_.ToString(), out _), f.assign_.ToString()));
 
-                    var saved = Save(app);
+                    var saved = app.SaveData().Descendants("Function").ToArray();
                     var keyText = saved.Single(f => (string)f.Element("Assign") == "70000");
                     Assert.Equal("Button3,Button24,ShiftButton5,Page2", (string)keyText.Element("Combination"));
                     Assert.Equal("60000,50", (string)keyText.Element("Time"));
@@ -237,13 +237,6 @@ namespace LLJoyGUI.Tests
             return $"{f.assign_.raw_:x}:{f.func_.raw_:x},{f.cmb_.raw_:x},{f.data1_.raw_:x},{f.data2_.raw_:x},{f.data3_.raw_:x},{f.pos_.raw_:x},{f.launch_},{f.time_.raw_:x},{f.label_}";
         }
 
-        static DataPage AddProfile(App app, string name)
-        {
-            app.Find<ComboBox>("comboBoxProfile").Text = name;
-            app.Find<Button>("buttonProfileAddProfile").PerformClick();
-            return app.Data.profile_.First(p => p.name_ == name).page_[0];
-        }
-
         /// <summary>
         /// Selects the function's node in the tree, as a click does.
         /// </summary>
@@ -253,12 +246,6 @@ namespace LLJoyGUI.Tests
             app.Find<TreeView>("treeViewMain").SelectedNode = function.GetNode();
             App.Pump(() => false, 100);
             return function;
-        }
-
-        static XElement[] Save(App app)
-        {
-            app.MenuItem("Save").PerformClick();
-            return XDocument.Load(app.DataPath).Descendants("Function").ToArray();
         }
 
         /// <summary>

@@ -158,7 +158,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    AddProfile(app, "Racing");
+                    app.AddProfile("Racing");
                     app.MenuItem("Save").PerformClick();
                     Assert.Equal("Save Data Successfully", app.Status);
                     var root = XDocument.Load(app.DataPath).Root;
@@ -177,16 +177,16 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    AddProfile(app, "Saved");
+                    app.AddProfile("Saved");
                     app.MenuItem("Save").PerformClick();
-                    AddProfile(app, "Unsaved");
+                    app.AddProfile("Unsaved");
                     app.MenuItem("Reload").PerformClick();
                     Assert.Equal("Reloaded data", app.Status);
                     Assert.DoesNotContain("Cannot reload data", app.Log);
                     Assert.Equal(new[] { "Saved" }, app.Find<ComboBox>("comboBoxProfile").Items.Cast<object>().Select(o => o.ToString()));
                     Assert.Equal(2, Joysticks(app).Count(j => j.Contains("[Connected]")));
                     // The runtime was emptied and filled again: the discarded name is free again.
-                    AddProfile(app, "Unsaved");
+                    app.AddProfile("Unsaved");
                     Assert.Equal(new[] { "Saved", "Unsaved" }, app.Data.profile_.Select(p => p.name_));
 
                     // A broken file is not loaded: the data in hand stays, and can be saved again.
@@ -320,7 +320,7 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    AddProfile(app, "Kept");
+                    app.AddProfile("Kept");
                     app.Activate();
                     app.MenuItem("ResetLLJoy").PerformClick();
                     Assert.Equal("Did reset LLJoy", app.Status);
@@ -354,13 +354,6 @@ namespace LLJoyGUI.Tests
                 if (ini != null) File.WriteAllText(a.IniPath, ini);
                 more?.Invoke(a);
             });
-        }
-
-        static void AddProfile(App app, string name)
-        {
-            app.Find<ComboBox>("comboBoxProfile").Text = name;
-            app.Find<Button>("buttonProfileAddProfile").PerformClick();
-            App.Pump(() => false, 100);
         }
 
         static string[] Joysticks(App app)

@@ -138,7 +138,7 @@ namespace LLJoyGUI.Tests
                     profiles.SelectedIndex = 0;
                     Idle();
                     Assert.False(box.Checked);
-                    Assert.Equal("Beta", Save(app).Root.Element("DefaultProfile").Value);
+                    Assert.Equal("Beta", app.SaveData().Root.Element("DefaultProfile").Value);
 
                     app = Restart(app); // LastProfile is Alpha, but the default comes first
                     Assert.Equal("Beta", C<ComboBox>(app, "comboBoxProfile").Text);
@@ -147,7 +147,7 @@ namespace LLJoyGUI.Tests
                     box.Checked = false;
                     Idle();
                     Assert.Equal(new[] { "[Profile]Alpha", "[Profile]Beta" }, ProfileNodes(app));
-                    Assert.Equal("", Save(app).Root.Element("DefaultProfile").Value);
+                    Assert.Equal("", app.SaveData().Root.Element("DefaultProfile").Value);
                 }
                 finally
                 {
@@ -176,9 +176,9 @@ namespace LLJoyGUI.Tests
                     Idle();
                     foreach (var v in values) Assert.Equal(v.Value, C<NumericUpDown>(app, "numericUpDownAdjust" + v.Key).Value);
 
-                    var saved = SavedProfile(Save(app), "Alpha");
+                    var saved = SavedProfile(app.SaveData(), "Alpha");
                     foreach (var v in values) Assert.Equal(v.Value.ToString(), saved.Element(v.Key.Replace("Rot", "ROT")).Value);
-                    Assert.Equal("100", SavedProfile(Save(app), "Beta").Element("Gain").Value);
+                    Assert.Equal("100", SavedProfile(app.SaveData(), "Beta").Element("Gain").Value);
                 }
             });
         }
@@ -211,7 +211,7 @@ namespace LLJoyGUI.Tests
                     app.Find<TextBox>("textBoxProfileSoundPath", sound).Text = "/sounds/other.wav";
                     app.Find<Button>("buttonSoundOK", sound).PerformClick();
 
-                    var saved = SavedProfile(Save(app), "Alpha");
+                    var saved = SavedProfile(app.SaveData(), "Alpha");
                     Assert.Equal(@"C:\Windows\Media\notify.wav", saved.Element("ProfileSoundPath").Value);
                     Assert.Equal(wav, saved.Element("StepUpSoundPath").Value);
                     Assert.Equal("/sounds/clicks.wav", saved.Element("ClicksSoundPath").Value);
@@ -358,7 +358,7 @@ namespace LLJoyGUI.Tests
                     Assert.Equal(new[] { "P2", "Page1" }, Names(C<ComboBox>(app, "comboBoxPage")));
                     Assert.Equal(new[] { "[PageInit] [Page]P2", "[Page]Page1" }, PageNodes(app, "Alpha"));
 
-                    var profile = SavedProfile(Save(app), "Alpha");
+                    var profile = SavedProfile(app.SaveData(), "Alpha");
                     Assert.Equal("P2", profile.Element("DefaultPage").Value);
                     var page = profile.Descendants("Page").Single(p => p.Element("Name").Value == "P2");
                     Assert.Equal("650,2000", page.Element("BeforeTime").Value);
@@ -420,7 +420,7 @@ namespace LLJoyGUI.Tests
                 {
                     AddProfiles(app, "Small", "Big");
                     // A data file whose page has only three functions (fewer than 23).
-                    var doc = Save(app);
+                    var doc = app.SaveData();
                     var small = doc.Descendants("Profile").Single(p => p.Element("Name").Value == "Small");
                     foreach (var f in small.Descendants("Function").Skip(3).ToList()) f.Remove();
                     doc.Save(app.DataPath);
@@ -494,7 +494,7 @@ namespace LLJoyGUI.Tests
                     names.SelectedIndex = Names(names).ToList().IndexOf("notes");
                     Click(app, "buttonProfileDeleteProcess");
                     Assert.Equal(new[] { "Racer" }, Names(names));
-                    var saved = Save(app).Descendants("Process").Single();
+                    var saved = app.SaveData().Descendants("Process").Single();
                     Assert.Equal(new[] { "Racer", game, "Alpha" }, new[] { "Name", "Path", "Profile" }.Select(e => saved.Element(e).Value));
                 }
             });
@@ -625,7 +625,7 @@ namespace LLJoyGUI.Tests
                     Assert.Equal("[BTN01]=[Keyboard][Wait]300 ", Function(app, "Beta", "[BTN01]").ToString());
                     Assert.Equal("[BTN02]=[Keyboard][Wait]450 ", Function(app, "Beta", "[BTN02]").ToString());
                     Assert.True(app.Form.Enabled);
-                    Assert.Equal(new[] { "Pad", "Two", "Two(1)" }, Save(app).Descendants("Group").Select(g => g.Element("Name").Value));
+                    Assert.Equal(new[] { "Pad", "Two", "Two(1)" }, app.SaveData().Descendants("Group").Select(g => g.Element("Name").Value));
                 }
             });
         }
@@ -704,13 +704,6 @@ namespace LLJoyGUI.Tests
             list.ClearSelected();
             for (int i = 0; i < list.Items.Count; i++)
                 if (labels.Any(l => list.Items[i].ToString().StartsWith(l + "="))) list.SetSelected(i, true);
-        }
-
-        static XDocument Save(App app)
-        {
-            app.MenuItem("Save").PerformClick();
-            Idle();
-            return XDocument.Load(app.DataPath);
         }
 
         static XElement SavedProfile(XDocument doc, string name) =>
