@@ -39,8 +39,8 @@ namespace LLJoyGUI
 
         public DataPage() { }
         /// <summary>
-        /// Deep-copies the function list so edits on the copy leave the source page untouched; the
-        /// timing and threshold holders are assigned by reference, so both pages share them.
+        /// Deep-copies the function list and the timing and threshold holders so edits on the copy
+        /// leave the source page untouched.
         /// </summary>
         public DataPage(DataPage o)
         {
@@ -55,9 +55,9 @@ namespace LLJoyGUI
             pairDir8_ = o.pairDir8_;
             pairDia4only_ = o.pairDia4only_;
             povDir8_ = o.povDir8_;
-            beforeTime_ = o.beforeTime_;
-            beforeThreshold_ = o.beforeThreshold_;
-            afterTime_ = o.afterTime_;
+            beforeTime_.raw_ = o.beforeTime_.raw_;
+            beforeThreshold_.raw_ = o.beforeThreshold_.raw_;
+            afterTime_.raw_ = o.afterTime_.raw_;
             foreach (var src in o.function_)
             {
                 DataFunction dest = new DataFunction(src);

@@ -130,7 +130,7 @@ namespace LLJoyGUI {
 			if (dataProfile_ != null && dataPage_ != null) {
 				if(functions.Count == 0) { return; }
 
-				treeViewMain.BeginUpdate();
+				DisableTreeEvent();
 				tabControl.BeginUpdate();
 
 				foreach(DataFunction func in functions) {
@@ -182,7 +182,7 @@ namespace LLJoyGUI {
 				}
 
 				tabControl.EndUpdate();
-				treeViewMain.EndUpdate();
+				EnableTreeEvent();
 			}
 		}
 

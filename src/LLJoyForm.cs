@@ -2518,10 +2518,15 @@ namespace LLJoyGUI {
 			if (e.Node.Tag == null) { return; }
 			// Collapsing drops the real child nodes and leaves only the placeholder.
 			if ((e.Node.Tag.GetType().Name != "DataPage") && (e.Node.Tag.GetType().Name != "DataJoystick")) { return; }
-			treeViewMain.BeginUpdate();
+			// Tree events are off while the nodes go. When the user's collapse removes the selected
+			// child, the collapsed node is selected instead and the tabs follow it.
+			bool byUser = treeEventSemaphore_.IsEnable();
+			TreeNode selected = treeViewMain.SelectedNode;
+			DisableTreeEvent();
 
 			TreeViewDummy(e.Node);
-			treeViewMain.EndUpdate();
+			if (byUser && treeViewMain.SelectedNode != selected) { OnTreeNode(e.Node); }
+			EnableTreeEvent();
 		}
 
 		// ////////////////////////////////////////////////////////////////////////////

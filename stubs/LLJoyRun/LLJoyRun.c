@@ -11,9 +11,10 @@
  * Settings (environment variables):
  *   LLJOYRUN_LOG        File that API_Log appends to (UTF-8, one "YYYY-MM-DD hh:mm:ss.mmm text"
  *                       entry per call). Unset or not writable: standard error.
- *   LLJOYRUN_JOYSTICKS  The connected pads, "name|guid|xinput" entries separated by ';', e.g.
- *                       "Pad A|{GUID-A}|1;Pad B|{GUID-B}|0" (xinput 1/0, default 0).
- *                       Unset: no pads. Read again by BeginLLJ and UpdateJoystick.
+ *   LLJOYRUN_JOYSTICKS  The pads connected when BeginLLJ runs, "name|guid|xinput" entries
+ *                       separated by ';', e.g. "Pad A|{GUID-A}|1;Pad B|{GUID-B}|0" (xinput 1/0,
+ *                       default 0). Unset: no pads. Later changes come from "devicechange"
+ *                       input lines; UpdateJoystick reads the pads the last such line left.
  *   LLJOYRUN_INPUT      A text file followed like "tail -f" while the runtime is begun. Reading
  *                       starts at the end the file has when BeginLLJ runs (old lines are not
  *                       replayed; a file that appears later, or is truncated or replaced, is
@@ -33,7 +34,9 @@
  *          by ',' (at most 5); empty fields are allowed; px,py default to -1,-1 (no position)
  *   launch <profile>|<page>|<path>
  *   status <text>
- *   devicechange
+ *   devicechange [<pads>]   pads plugged in and pulled out: <pads> in the LLJOYRUN_JOYSTICKS
+ *                           format, or "-" for none, becomes the connected pads before the
+ *                           callback; with nothing after it, the pads stay as they are
  * The input lines (xyzrot .. launch) are delivered only while the runtime is controlled
  * (ControlLLJ(1)), reporting (ReportLLJ(1), i.e. the GUI window is active) and not paused;
  * otherwise they are read and dropped. "status" and "devicechange" are delivered whenever the
@@ -259,12 +262,11 @@ static void set_current(Profile *p) { wset(&cur_prof, p ? p->name : NULL); wset(
 
 /* ---------------------------------------------------------------- lifecycle */
 
+static char *pads;   /* the connected pads: LLJOYRUN_JOYSTICKS at BeginLLJ, then the last "devicechange <pads>" */
 static void load_joysticks(void) {
     for (int i = 0; i < njoy; i++) { clear_joy_maps(&joys[i]); free(joys[i].name); free(joys[i].guid); }
     free(joys); joys = NULL; njoy = 0;
-    const char *env = getenv("LLJOYRUN_JOYSTICKS");
-    if (!env) return;
-    char *list = strdup(env), *rest = list, *item;
+    char *list = strdup(pads ? pads : ""), *rest = list, *item;
     while ((item = strsep(&rest, ";"))) {
         if (!*item) continue;
         char *name = strsep(&item, "|"), *guid = item ? strsep(&item, "|") : "";
@@ -282,6 +284,7 @@ EXPORT bool API_BeginLLJ(void) {
     pthread_mutex_lock(&g_lock);
     if (!begun) {
         clear_registry();
+        free(pads); pads = getenv("LLJOYRUN_JOYSTICKS") ? strdup(getenv("LLJOYRUN_JOYSTICKS")) : NULL;
         load_joysticks();
         control = false; watching = true; paused = 0; stopping = false;
         input_start();
@@ -753,6 +756,9 @@ static void handle_line(char *s) {
         if (on) CALL(cb_status, t);
         free(t);
     } else if (!strcmp(word, "devicechange")) {
+        pthread_mutex_lock(&g_lock);
+        if (on && *rest) { free(pads); pads = strdup(strcmp(rest, "-") ? rest : ""); load_joysticks(); }
+        pthread_mutex_unlock(&g_lock);
         if (on) CALL(cb_devicechange);
     } else if (!strcmp(word, "xyzrot")) {
         nums(rest, v, 13);

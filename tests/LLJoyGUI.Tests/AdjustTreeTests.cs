@@ -322,6 +322,19 @@ namespace LLJoyGUI.Tests
                     App.Pump(() => node.ToolTipText == "Jump", 3000);
                     Assert.Equal("Jump", node.ToolTipText);
 
+                    // Collapsing the page with one of its functions selected (and Page2 below it)
+                    // selects the page; the tree still works.
+                    var page1 = p1.page_[0].GetNode();
+                    ClickNode(app, p1.page_[0].function_[2].GetNode());
+                    Click(tree, new Point(page1.Bounds.X - 12, page1.Bounds.Y + page1.Bounds.Height / 2));
+                    Assert.False(page1.IsExpanded);
+                    Assert.Same(page1, tree.SelectedNode);
+                    Assert.Equal("Page1", app.Form.GetSelectedPageData().name_);
+                    Assert.DoesNotContain(app.Messages, m => m.Contains("Object reference"));
+                    page1.Expand();
+                    ClickNode(app, p1.page_[0].function_[1].GetNode());
+                    Assert.Equal("tabPageMouse", Tab(app));
+
                     var padB = JoystickNode(app, 1);
                     ClickNode(app, padB);
                     Assert.Equal("tabPageAdjust", Tab(app));

@@ -38,7 +38,13 @@ namespace LLJoyGUI.Tests
 
         static App()
         {
-            var thread = new Thread(() => { foreach (var action in queue_.GetConsumingEnumerable()) action(); });
+            var thread = new Thread(() =>
+            {
+                // Errors inside the window's events go to the program's own error box, as Program.Main sets up.
+                Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                    typeof(LLJoyForm).Assembly.GetType("LLJoyGUI.Program").GetMethod("UnhandledException", BindingFlags.NonPublic | BindingFlags.Static));
+                foreach (var action in queue_.GetConsumingEnumerable()) action();
+            });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

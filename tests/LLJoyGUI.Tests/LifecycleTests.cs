@@ -118,19 +118,22 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void DeviceChangeFindsAPadPluggedIn()
+        public void DeviceChangeFindsAPadPluggedInAndPulledOut()
         {
             App.Run(() =>
             {
                 using (var app = new App(pads: "Pad A|{GUID-A}|1"))
                 {
                     Assert.Single(Joysticks(app));
-                    Environment.SetEnvironmentVariable("LLJOYRUN_JOYSTICKS", App.Pads);
-                    app.Input("devicechange");
+                    app.Input("devicechange " + App.Pads);
                     App.Pump(() => Joysticks(app).Length == 2, 2000);
                     Assert.Equal("Update and Reconnecting Joysticks", app.Status);
                     Assert.Equal("1:1 [DInput] [Connected] Pad B", Joysticks(app)[1]);
                     Assert.Contains(app.Data.joyNode_.GetNode().Nodes.Cast<TreeNode>(), n => n.Text.Contains("Pad B"));
+                    app.Input("devicechange -");
+                    App.Pump(() => !Joysticks(app).Any(j => j.Contains("[Connected]")), 2000);
+                    Assert.Equal(new[] { "0:- [XInput] [Disconnected] Pad A", "1:- [DInput] [Disconnected] Pad B" },
+                        Joysticks(app));
                 }
             });
         }
@@ -142,7 +145,8 @@ namespace LLJoyGUI.Tests
             {
                 using (var app = new App())
                 {
-                    Environment.SetEnvironmentVariable("LLJOYRUN_JOYSTICKS", "Pad B|{GUID-B}|0");
+                    app.Input("devicechange Pad B|{GUID-B}|0");
+                    App.Pump(() => false, 700);
                     app.MenuItem("RefindJoystick").PerformClick();
                     Assert.Equal("Update and Reconnecting Joysticks", app.Status);
                     Assert.Equal(new[] { "1:0 [DInput] [Connected] Pad B", "0:- [XInput] [Disconnected] Pad A" },

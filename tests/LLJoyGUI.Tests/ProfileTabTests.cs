@@ -306,6 +306,11 @@ namespace LLJoyGUI.Tests
                     Click(app, "buttonProfileDuplicatePage");
                     Assert.Equal(new[] { "Page1", "P3", "P3 (1)" }, Names(pages));
                     Assert.Equal("P3 (1)", app.Form.GetSelectedPageData().name_);
+                    // The copy has timings of its own.
+                    C<NumericUpDown>(app, "numericUpDownProfileStep1Time").Value = 650;
+                    var saved = SavedProfile(app.SaveData(), "Alpha").Descendants("Page").ToDictionary(p => p.Element("Name").Value, p => p.Element("BeforeTime").Value);
+                    Assert.Equal("500,2000", saved["P3"]);
+                    Assert.Equal("650,2000", saved["P3 (1)"]);
                     Click(app, "buttonProfileDeletePage");
                     Assert.Equal(new[] { "[PageInit] [Page]Page1", "[Page]P3" }, PageNodes(app, "Alpha"));
                     Assert.Equal("P3", app.Form.GetSelectedPageData().name_);
@@ -531,6 +536,8 @@ namespace LLJoyGUI.Tests
                 using (var app = new App())
                 {
                     AddProfiles(app, "Alpha", "Beta");
+                    Type(C<ComboBox>(app, "comboBoxPage"), "P2");
+                    Click(app, "buttonProfileAddPage"); // a page below the one imported onto
                     SetWait(app, "Alpha", "[BTN01]", 300);
                     Select(app, Function(app, "Beta", "[BTN01]").GetNode());
                     bool groupExport = true;
@@ -552,6 +559,15 @@ namespace LLJoyGUI.Tests
                     Assert.Equal("[BTN01]=[Keyboard][Wait]300 ", Function(app, "Beta", "[BTN01]").GetNode().Text.TrimStart('*'));
                     Assert.Equal("[BTN02]=[Clear]", Function(app, "Beta", "[BTN02]").ToString());
                     Assert.True(app.Form.Enabled);
+                    // The chosen page stays current, keeps its nodes, and the Key tab shows the copy.
+                    Assert.Equal("Page1", app.Form.GetSelectedPageData().name_);
+                    Assert.Same(Function(app, "Beta", "[BTN01]"), App.Field<DataFunction>(app.Find<TabKey>("pageKey"), "function_"));
+                    var page = app.Data.FindProfile("Beta").page_[0].GetNode();
+                    page.Collapse();
+                    page.Expand();
+                    Assert.Contains(Texts(page), t => t.TrimStart('*').StartsWith("[BTN01]=[Keyboard][Wait]300"));
+                    var saved = SavedProfile(app.SaveData(), "Beta").Descendants("Page").First().Descendants("Function");
+                    Assert.StartsWith("300,", (string)saved.First(f => (string)f.Element("Assign") == "10000").Element("Time"));
                 }
             });
         }
