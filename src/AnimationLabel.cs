@@ -255,17 +255,20 @@ namespace LLJoyGUI
                         // 最終画像
                         if (scenario_[animateIndex_].interval_ == -1) 
                         {
-                            // The event is raised before the reset below, so it still carries the
-                            // kind that just finished.
+                            // The state is reset before the event is raised, so a handler may
+                            // start another animation; the event carries the kind that just
+                            // finished.
                             AnimateBitmap(scenario_[animateIndex_].resName_);
                             timer_.Stop();
-                            if (scenario_[animateIndex_].callHander_) 
-                            {
-                                AnimateEventArgs e1 = new AnimateEventArgs(animate_);
-                                OnFinishedAnimation(e1);
-                            }
+                            bool callHander = scenario_[animateIndex_].callHander_;
+                            AnimationKind finished = animate_;
                             animateIndex_ = -1;
                             animate_ = AnimationKind.None;
+                            if (callHander) 
+                            {
+                                AnimateEventArgs e1 = new AnimateEventArgs(finished);
+                                OnFinishedAnimation(e1);
+                            }
                         }
                         else
                         {
