@@ -85,7 +85,7 @@ namespace LLJoyGUI {
 
 				// The first three characters pick the token kind; any other token is taken as a
 				// plain button name.
-				switch ( btn.Substring( 0, 3))
+				switch ( btn.Length < 3 ? btn : btn.Substring( 0, 3))
 				{
 				case "Shi" :
 					// Skips the five characters of "Shift", the prefix ToString writes before the

@@ -12,5 +12,13 @@ namespace LLJoyGUI.Tests
             Assert.Equal(2, General.CheckRemoveIndex(4, 5));
             Assert.Equal(0, General.CheckRemoveIndex(3, 0));
         }
+
+        [Fact]
+        public void CombinationTextSkipsUnknownShortNames()
+        {
+            var combination = new CmbSftHolder();
+            combination.ToRead("A,Button2,ShiftButton5,Page3");
+            Assert.Equal("Button2,ShiftButton5,Page3", combination.ToString());
+        }
     }
 }
