@@ -8,7 +8,7 @@ namespace LLJoyGUI
     /// <summary>
     /// Axis codes as they sit in bits 4 to 15 of an assignment. Bit 0x8000 marks an axis that
     /// XInput offers and 0x4000 one that DirectInput offers; bits 4 to 11 number the axis.
-    /// DInputUse and XInputUse are the masks the page filter applies in XInput-only and DInput
+    /// XInputUse and DInputUse are the masks the page filter applies in XInput-only and DInput
     /// mode. None and Mask mean "no axis".
     /// </summary>
     public enum Axis
@@ -32,8 +32,8 @@ namespace LLJoyGUI
         POV4 = 0x6270,
         XINPUT = 0x8000,
         DINPUT = 0x4000,
-        DInputUse = 0x8000,
-        XInputUse = 0x4000,
+        DInputUse = 0x4000,
+        XInputUse = 0x8000,
     }
 
     /// <summary>

@@ -356,7 +356,7 @@ namespace LLJoyGUI
                     bool flag = false;
                     // With showDInput_ off only XInput-usable axes pass, otherwise only
                     // DInput-usable ones.
-                    if ((x.assign_.axis_ & (!showDInput_ ? Axis.DInputUse : Axis.XInputUse)) != 0)
+                    if ((x.assign_.axis_ & (!showDInput_ ? Axis.XInputUse : Axis.DInputUse)) != 0)
                     {
                         switch (x.assign_.axis_)
                         {
