@@ -151,8 +151,6 @@ namespace LLJoyGUI
 			renderer_.DrawBackground(g, box, leftMost);
 			renderer_.DrawBackground(g, box, iconDest);
 			renderer_.DrawBackground(g, box, textDest);
-
-			g.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)
