@@ -1362,9 +1362,14 @@ namespace LLJoyGUI
             {
                 return;
             }
+            int index = form_.GetSelectedPageIndex();
+            if (index == -1)
+            {
+                DisplayStatus(resource_.GetMessage("Profile.PageNotSelect", "Please select a page"), Status.Error);
+                return;
+            }
             form_.DisableTreeEvent();
             DataProfile profile = form_.data_.profile_[form_.GetSelectedProfileIndex()];
-            int index = form_.GetSelectedPageIndex();
             form_.PauseLLJ();
             DataPage page = profile.CopyPage(profile.page_[index].name_, null);
 

@@ -318,6 +318,18 @@ namespace LLJoyGUI.Tests
                     pages.SelectedIndex = 0;
                     Idle();
                     Assert.Equal("Page1", app.Form.GetSelectedPageData().name_);
+
+                    // With no page left, Duplicate asks for one and the tab still works.
+                    Click(app, "buttonProfileDeletePage");
+                    Click(app, "buttonProfileDeletePage");
+                    Assert.Empty(Names(pages));
+                    int messages = app.Messages.Count;
+                    Type(pages, "P4");
+                    Click(app, "buttonProfileDuplicatePage");
+                    Assert.Equal("Please select a page", app.Status);
+                    Assert.Equal(messages, app.Messages.Count);
+                    Click(app, "buttonProfileAddPage");
+                    Assert.Equal(new[] { "[PageInit] [Page]P4" }, PageNodes(app, "Alpha"));
                 }
                 using (var app = new App(pads: ""))
                 {
