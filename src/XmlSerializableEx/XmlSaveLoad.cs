@@ -70,7 +70,7 @@ namespace XmlSerializableEx
                 XmlSerializer sirializer = new XmlSerializer(typeof(T));
 
                 // ファイルを開く
-                using (var stream = new FileStream(wzPath, FileMode.Open))
+                using (var stream = new FileStream(wzPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     // The "as" cast also gives null when the root element deserializes to a type
                     // that is not T.
