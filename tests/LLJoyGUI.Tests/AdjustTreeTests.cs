@@ -9,7 +9,7 @@ using Xunit;
 namespace LLJoyGUI.Tests
 {
     /// <summary>
-    /// The Adjust tab (J38-J41) and the tree (J42-J43), used as a user does: real clicks and key
+    /// The Adjust tab and the tree, used as a user does: real clicks and key
     /// presses (xdotool) where the control's own click handling matters, the real controls
     /// otherwise.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace LLJoyGUI.Tests
 {
     /// <summary>
-    /// The Key and Mouse tabs (J33, J34, J36) and the function codes they write (issue 3).
+    /// The Key and Mouse tabs and the function codes they write.
     /// </summary>
     public class KeyMouseTests
     {

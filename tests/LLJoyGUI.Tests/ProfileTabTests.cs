@@ -18,7 +18,7 @@ namespace LLJoyGUI.Tests
     public class ProfileTabTests
     {
         [Fact]
-        public void ChoosingAProfileInTheComboMakesItCurrentInTheRuntime() // J21
+        public void ChoosingAProfileInTheComboMakesItCurrentInTheRuntime()
         {
             App.Run(() =>
             {
@@ -48,7 +48,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ProfilesAreAddedRenamedDuplicatedAndDeleted() // J22
+        public void ProfilesAreAddedRenamedDuplicatedAndDeleted()
         {
             App.Run(() =>
             {
@@ -91,7 +91,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ProfileAndPageNamesStayUniqueWithTheRuntime() // J22, issue 6
+        public void ProfileAndPageNamesStayUniqueWithTheRuntime()
         {
             App.Run(() =>
             {
@@ -123,7 +123,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void DefaultProfileIsSavedAndSelectedAtTheNextStart() // J23
+        public void DefaultProfileIsSavedAndSelectedAtTheNextStart()
         {
             App.Run(() =>
             {
@@ -157,7 +157,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ProfileRangesAreKeptAndSaved() // J24
+        public void ProfileRangesAreKeptAndSaved()
         {
             App.Run(() =>
             {
@@ -184,7 +184,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void SoundSettingsAreTakenOnOkAndSaved() // J25
+        public void SoundSettingsAreTakenOnOkAndSaved()
         {
             App.Run(() =>
             {
@@ -222,7 +222,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ProfileExportIsClosedWithoutTheLicence() // J26
+        public void ProfileExportIsClosedWithoutTheLicence()
         {
             App.Run(() =>
             {
@@ -243,7 +243,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ImportedProfileFileGetsAFreeName() // J27
+        public void ImportedProfileFileGetsAFreeName()
         {
             App.Run(() =>
             {
@@ -280,7 +280,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void PagesAreAddedRenamedDuplicatedDeletedAndSelected() // J28
+        public void PagesAreAddedRenamedDuplicatedDeletedAndSelected()
         {
             App.Run(() =>
             {
@@ -345,7 +345,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void PageSettingsShapeThePageAndAreSaved() // J29
+        public void PageSettingsShapeThePageAndAreSaved()
         {
             App.Run(() =>
             {
@@ -389,7 +389,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void ShowXInputOnlyListsOnlyXInputFunctions() // J29, issue 3
+        public void ShowXInputOnlyListsOnlyXInputFunctions()
         {
             App.Run(() =>
             {
@@ -428,7 +428,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void PageIsImportedFromAnotherProfile() // J30, issue 8
+        public void PageIsImportedFromAnotherProfile()
         {
             App.Run(() =>
             {
@@ -468,7 +468,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void WatchedProcessesAreAddedRenamedChangedAndDeleted() // J31
+        public void WatchedProcessesAreAddedRenamedChangedAndDeleted()
         {
             App.Run(() =>
             {
@@ -518,7 +518,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void DriverInstallIsRefusedWithoutAWindowsFolder() // J32
+        public void DriverInstallIsRefusedWithoutAWindowsFolder()
         {
             App.Run(() =>
             {
@@ -541,7 +541,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void FunctionsAreImportedOntoThePageFromTheKeyTab() // J35
+        public void FunctionsAreImportedOntoThePageFromTheKeyTab()
         {
             App.Run(() =>
             {
@@ -585,7 +585,7 @@ namespace LLJoyGUI.Tests
         }
 
         [Fact]
-        public void FunctionGroupsAreAddedOverwrittenDeletedAndImported() // J35, issue 8
+        public void FunctionGroupsAreAddedOverwrittenDeletedAndImported()
         {
             App.Run(() =>
             {
