@@ -642,8 +642,8 @@ namespace LLJoyGUI
         private int AddOutProfile(DataProfile profile)
         {
             // Registers the profile with the running engine through the wrapper; a return of -1
-            // means it was refused, and every caller then leaves the profile out of profile_, so
-            // the saved list and the engine stay in step.
+            // means it was refused. The callers that add a profile then leave it out of profile_, so
+            // the saved list and the engine stay in step; InitialOutData stops and returns false.
             return wrapper.AddProfileName(
                     profile.name_ ,
                     profile.defaultPage_ ,
@@ -703,7 +703,7 @@ namespace LLJoyGUI
         /// XmlData sort process
         /// </summary>
         public static int compareProcess(DataProcess a, DataProcess b){
-            // Ordinal-culture comparison of display names; two processes with equal names compare
+            // Culture-sensitive comparison of display names; two processes with equal names compare
             // as equal.
             return string.Compare(a.name_, b.name_);
         }
