@@ -325,7 +325,7 @@ namespace LLJoyGUI
     }
     public bool GetGestureEnable()
     {
-      return Common.GetPrivateProfileInt(secLLJ_, keyGestureEnable, 0, userIniPath_) == 0 ? false : true;
+      return Common.GetPrivateProfileInt(secLLJ_, keyGestureEnable, keyGestureEnableDef, userIniPath_) == 0 ? false : true;
     }
     public string GetDefaultProfileSoundPath()
     {

@@ -1183,7 +1183,8 @@ namespace LLJoyGUI
             // the number instead of treating it as success or failure. The arguments are passed in
             // declaration order, and the parameter named accumulation here maps to accmulation in
             // the import.
-            Int32 temp = API_AddProfile(
+            // The native Int32 is returned unchanged, with no mapping to bool.
+            return API_AddProfile(
                 name, 
                 defName, 
                 deadZoneXY, 
@@ -1197,8 +1198,6 @@ namespace LLJoyGUI
                 stepUpSoundPath,
                 clicksSoundPath,
                 shiftSoundPath);
-            // The native Int32 is returned unchanged, with no mapping to bool.
-            return temp;
         }
 
         /// <summary>プロファイルの更新</summary>
@@ -1236,7 +1235,8 @@ namespace LLJoyGUI
             // The parameter order must match the native declaration exactly. Swapping oldName and
             // newName, or two of the Int32 values, would still compile and marshal without any
             // error.
-            bool temp = API_UpdateProfile(
+            // The result is a one-byte bool, returned unchanged.
+            return API_UpdateProfile(
                 oldName,
                 newName,
                 defName,
@@ -1251,8 +1251,6 @@ namespace LLJoyGUI
                 stepUpSoundPath,
                 clicksSoundPath,
                 shiftSoundPath);
-            // The result is a one-byte bool, returned unchanged.
-            return temp;
         }
         
 
