@@ -534,10 +534,10 @@ namespace LLJoyGUI
 
         public string GetDirSelectionIconizedName(DirSelection dir)
         {
-            var list = dirSelList_.FirstOrDefault(d => d.dirSelection_ == dir);
-            if (list != null)
+            var entry = dirSelList_.FirstOrDefault(d => d.dirSelection_ == dir);
+            if (entry != null)
             {
-                return list.iconizeName_;
+                return entry.iconizeName_;
             }
             // Unknown selections give an empty string, not null.
             return "";
@@ -551,10 +551,10 @@ namespace LLJoyGUI
         {
             if (!StringExtension.IsEmpty(IconizedName))
             {
-                var list = dirSelList_.FirstOrDefault(d => IconizedName.Contains(d.iconizeName_));
-                if (list != null)
+                var entry = dirSelList_.FirstOrDefault(d => IconizedName.Contains(d.iconizeName_));
+                if (entry != null)
                 {
-                    return list.dirSelection_;
+                    return entry.dirSelection_;
                 }
             }
             return DirSelection.Mask;

@@ -79,12 +79,12 @@ namespace LLJoyGUI
 		}
 		public override string ToString()
 		{
-			bool isProfileMode = false;
+			bool isDefaultProfile = false;
 			if(DataRoot.defaultProfile_ == name_) {
-				isProfileMode = true;
+				isDefaultProfile = true;
 			}
 
-			return (isProfileMode ? "[PageJoy] " : "") + "[Profile]" + name_;
+			return (isDefaultProfile ? "[PageJoy] " : "") + "[Profile]" + name_;
 		}
 
 		public DataPage FindPage(string name)
