@@ -106,7 +106,7 @@ namespace LLJoyGUI {
 					if ( 2 <= num) continue;
 
 					btnInfo = ButtonHolder.ConvButtonValue( btn);
-					// Unknown names are skipped without using up a slot, so "Foo,A,B" still fills
+					// Unknown names are skipped without using up a slot, so "Foo,Button1,Button2" still fills
 					// both buttons.
 					if ( btnInfo == Button.NULL) continue;
 

@@ -286,8 +286,8 @@ namespace LLJoyGUI {
 		/// ends.
 		/// </summary>
 		private void OnFormShown(System.Object sender, System.EventArgs e) {
-			// The default colours are captured before any node is highlighted, so ColoredTree and
-			// the status timer can restore them.
+			// The tree's default colour is captured before any node is highlighted, so ColoredTree
+			// can restore it.
 			bgColor_ = treeViewMain.BackColor;
 			statusBgColor_ = textBoxStatus.BackColor;
 			this.Enabled = false;
@@ -1467,14 +1467,14 @@ namespace LLJoyGUI {
 				if (xyLen > 0) {
 					dir = ColoredCheckPair(dataPage_.pairL_, xyDeg);
 					if (dir != Dir.From) {
-						list.Add(0xD210u | (uint)dir);
+						list.Add((uint)Axis.XY | (uint)dir);
 					}
 				}
 
 				if (rotLen > 0) {
 					dir = ColoredCheckPair(dataPage_.pairR_, rotDeg);
 					if (dir != Dir.From) {
-						list.Add(0xD220u | (uint)dir);
+						list.Add((uint)Axis.ROT | (uint)dir);
 					}
 				}
 			}
@@ -1594,10 +1594,10 @@ namespace LLJoyGUI {
 
 			// The first POV uses a different high part from the other three. All four fall within
 			// 0x240 to 0x270 after masking.
-			if (d1 != Dir.From) { list.Add(0xD240u | (UInt32)d1); }
-			if (d2 != Dir.From) { list.Add(0x6250u | (UInt32)d2); }
-			if (d3 != Dir.From) { list.Add(0x6260u | (UInt32)d3); }
-			if (d4 != Dir.From) { list.Add(0x6270u | (UInt32)d4); }
+			if (d1 != Dir.From) { list.Add((UInt32)Axis.POV1DP | (UInt32)d1); }
+			if (d2 != Dir.From) { list.Add((UInt32)Axis.POV2 | (UInt32)d2); }
+			if (d3 != Dir.From) { list.Add((UInt32)Axis.POV3 | (UInt32)d3); }
+			if (d4 != Dir.From) { list.Add((UInt32)Axis.POV4 | (UInt32)d4); }
 
 			bool changed = false;
 			if ((coloredPovList_ == null) && (list != null)) {
@@ -2456,8 +2456,9 @@ namespace LLJoyGUI {
 				}
 			}
 
-			// Setting SelectedNode raises BeforeSelect again. Callers disable tree events around
-			// this call so that OnTreeBeforeSelect does not re-enter.
+			// Setting SelectedNode raises BeforeSelect again. Most callers disable tree events
+			// around this call so that OnTreeBeforeSelect does not re-enter; the tree-menu
+			// handlers do not.
 			treeViewMain.SelectedNode = node;
 			treeViewMain.Focus();
 
@@ -2584,8 +2585,7 @@ namespace LLJoyGUI {
 
 		// ////////////////////////////////////////////////////////////////////////////
 		private void OnTreeNodeMouseHover(object sender, TreeNodeMouseHoverEventArgs e) {
-			TreeNode node = e.Node;
-			UpdateToolTip(node);
+			UpdateToolTip(e.Node);
 		}
 
 		// ////////////////////////////////////////////////////////////////////////////
