@@ -363,8 +363,7 @@ namespace LLJoyGUI
                 {
                     profile_ = prf;
 
-                    DataPage pg = form_.GetSelectedPageData();
-                    page_ = pg;
+                    page_ = form_.GetSelectedPageData();
 
                     function_ = null;
                     form_.SetSelectedFunction(null, -1);
@@ -557,7 +556,7 @@ namespace LLJoyGUI
 
                 int txtLen = labelImageText_.DrawImageText(ref labelImageGraphics_, labelKeyFunctionAssign.Font, Color.Black, item, 0, 0);
 
-                labelKeyFunctionAssign.Image = labelImageBitmap_.Clip(txtLen, 16, 0, 0);
+                labelKeyFunctionAssign.Image = labelImageBitmap_.Clip(txtLen, labelImageHeight_, 0, 0);
             }
         }
 
@@ -1277,9 +1276,9 @@ namespace LLJoyGUI
 
             // LLJ is paused during the edit unless action_ is already From. The same flag decides
             // whether ResumeLLJ runs, so pause and resume pair up within this handler.
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1294,10 +1293,10 @@ namespace LLJoyGUI
             // With Step1 unchecked the result is False, whatever Step2 shows. Step1 alone gives
             // Time1, Threshold1, Combi1 or Toggle1, and both checked give Mask. This is the
             // inverse of the switches in UpdateKeyPage.
-            this.function_.func_.beforeUseTime_ = (FuncTime)(checkBoxStep1Time.Checked ? (checkBoxStep2Time.Checked ? FuncTime.Mask : FuncTime.Time1) : FuncTime.False);
-            this.function_.func_.beforeUseThreshold_ = (FuncThreshold)(checkBoxStep1Threshold.Checked ? (checkBoxStep2Threshold.Checked ? FuncThreshold.Mask : FuncThreshold.Threshold1) : FuncThreshold.False);
-            this.function_.func_.beforeUseCombi_ = (FuncCombi)(checkBoxStep1Combi.Checked ? (checkBoxStep2Combi.Checked ? FuncCombi.Mask : FuncCombi.Combi1) : FuncCombi.False);
-            this.function_.func_.beforeUseToggle_ = (FuncToggle)(checkBoxStep1Toggle.Checked ? (checkBoxStep2Toggle.Checked ? FuncToggle.Mask : FuncToggle.Toggle1) : FuncToggle.False);
+            this.function_.func_.beforeUseTime_ = (checkBoxStep1Time.Checked ? (checkBoxStep2Time.Checked ? FuncTime.Mask : FuncTime.Time1) : FuncTime.False);
+            this.function_.func_.beforeUseThreshold_ = (checkBoxStep1Threshold.Checked ? (checkBoxStep2Threshold.Checked ? FuncThreshold.Mask : FuncThreshold.Threshold1) : FuncThreshold.False);
+            this.function_.func_.beforeUseCombi_ = (checkBoxStep1Combi.Checked ? (checkBoxStep2Combi.Checked ? FuncCombi.Mask : FuncCombi.Combi1) : FuncCombi.False);
+            this.function_.func_.beforeUseToggle_ = (checkBoxStep1Toggle.Checked ? (checkBoxStep2Toggle.Checked ? FuncToggle.Mask : FuncToggle.Toggle1) : FuncToggle.False);
 
             function_.func_.stepUpSound_ = checkBoxKeyPlayStepUpSound.Checked;
             function_.func_.shiftSound_  = checkBoxKeyPlayShiftSound.Checked;
@@ -1312,7 +1311,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }
@@ -1329,9 +1328,9 @@ namespace LLJoyGUI
                 return;
             }
 
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1360,7 +1359,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }
@@ -1377,9 +1376,9 @@ namespace LLJoyGUI
                 return;
             }
 
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1436,7 +1435,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }
@@ -1454,9 +1453,9 @@ namespace LLJoyGUI
                 return;
             }
 
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1497,7 +1496,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }
@@ -1515,9 +1514,9 @@ namespace LLJoyGUI
                 return;
             }
 
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1539,7 +1538,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }
@@ -1562,9 +1561,9 @@ namespace LLJoyGUI
                 return;
             }
 
-            bool pause = function_.func_.action_ == FuncAction.From;
+            bool wasFrom = function_.func_.action_ == FuncAction.From;
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.PauseLLJ();
             }
@@ -1606,7 +1605,7 @@ namespace LLJoyGUI
 
             this.form_.EndUpdateNode();
 
-            if (!pause)
+            if (!wasFrom)
             {
                 this.form_.ResumeLLJ();
             }

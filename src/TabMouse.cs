@@ -351,8 +351,7 @@ namespace LLJoyGUI
                 if (profile != profile_)
                 {
                     profile_ = profile;
-                    DataPage page = form_.GetSelectedPageData();
-                    page_ = page;
+                    page_ = form_.GetSelectedPageData();
                     function_ = null;
                     form_.SetSelectedFunction(null, -1);
                     show_ = show;
