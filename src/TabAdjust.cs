@@ -717,9 +717,9 @@ namespace LLJoyGUI {
                     }
                 }
 
-                IEnumerable<string> toolbartext = from d in form_.axisBtn_.GetFuncList(joystick_.xinput_, !joystick_.xinput_, true, false, false, false, true, true, false) select d.IconizeName();
+                IEnumerable<string> assignlbl = from d in form_.axisBtn_.GetFuncList(joystick_.xinput_, !joystick_.xinput_, true, false, false, false, true, true, false) select d.IconizeName();
                 checkedListBoxAdjustFunc.Items.Clear();
-                checkedListBoxAdjustFunc.Items.AddRange(toolbartext.ToArray());
+                checkedListBoxAdjustFunc.Items.AddRange(assignlbl.ToArray());
             }
             if (pairList != null) {
                 if (0 < listBoxPair.Items.Count) {

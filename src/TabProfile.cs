@@ -193,8 +193,7 @@ namespace LLJoyGUI
             resource_.GetLabel<Button>(buttonProfileDeleteProcess);
             resource_.GetLabel<Button>(buttonAssignChangeProcess);
 
-            string driverInstall = resource_.GetLabel("Profile.Driver.Install", "Install Driver");
-            buttonDriverInstall.Text = driverInstall;
+            buttonDriverInstall.Text = resource_.GetLabel("Profile.Driver.Install", "Install Driver");
 
             resource_.GetLabel<Label>(labelProfilePath);
             resource_.GetLabel<Label>(labelProfileAlias);
@@ -368,8 +367,7 @@ namespace LLJoyGUI
             if (joystick != null)
             {
                 comboBoxJoyEdit.SelectedIndex = joystick.nodeIndex_;
-                int index = joystick.nodeIndex_;
-                form_.SetSelectedJoystick(joystick, index);
+                form_.SetSelectedJoystick(joystick, joystick.nodeIndex_);
             }
             else
             {
@@ -1808,10 +1806,9 @@ namespace LLJoyGUI
             DataProcess current = form_.GetSelectedProcessData();
             if (current != null)
             {
-                string exeName = current.name_;
                 // The tree icon is removed by name before the data entry goes away, because it is
                 // looked up by that name.
-                form_.RemoveTreeIcon(exeName);
+                form_.RemoveTreeIcon(current.name_);
 
                 if (form_.data_.DeleteProcess(current.path_))
                 {
@@ -1819,13 +1816,13 @@ namespace LLJoyGUI
                     // index 0 is selected. Deleting the only process gives -1, and the list is
                     // shown with no selection.
                     processIndex = processIndex >= form_.data_.process_.Count ? form_.data_.process_.Count - 1 : processIndex;
-                    DataProcess profile = null;
+                    DataProcess process = null;
                     if (processIndex != -1)
                     {
-                        profile = form_.data_.process_[processIndex];
+                        process = form_.data_.process_[processIndex];
                     }
                     updateProcess_ = false;
-                    UpdateProcessList(profile);
+                    UpdateProcessList(process);
                 }
                 else
                 {
@@ -1865,18 +1862,17 @@ namespace LLJoyGUI
             DataProcess current = form_.GetSelectedProcessData();
             if (current != null)
             {
-                string exeName = current.name_;
                 // The icon is removed under the old alias here and re-added under the new alias
                 // after the rename succeeds.
-                form_.RemoveTreeIcon(exeName);
+                form_.RemoveTreeIcon(current.name_);
             }
 
-            DataProcess profile = form_.data_.RenameProcess(tb.Text, cb.Text);
-            if (profile != null)
+            DataProcess process = form_.data_.RenameProcess(tb.Text, cb.Text);
+            if (process != null)
             {
                 form_.AddTreeIcon(tb.Text, cb.Text);
                 updateProcess_ = false;
-                UpdateProcessList(profile);
+                UpdateProcessList(process);
             }
             else
             {
@@ -1963,8 +1959,7 @@ namespace LLJoyGUI
                 icon = this.GetNamedIcon("Uninstalled");
                 if (icon != null)
                 {
-                    Bitmap bmp = icon.ToBitmap().ExpandInterporation(32, 32);
-                    pictureBoxAssignIcon.Image = bmp;
+                    pictureBoxAssignIcon.Image = icon.ToBitmap().ExpandInterporation(32, 32);
                 }
 
                 labelAssignMachine.Text = resource_.GetLabel("MachineUninstalled", "Uninstalled");
