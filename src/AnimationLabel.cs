@@ -266,8 +266,7 @@ namespace LLJoyGUI
                             animate_ = AnimationKind.None;
                             if (callHander) 
                             {
-                                AnimateEventArgs e1 = new AnimateEventArgs(finished);
-                                OnFinishedAnimation(e1);
+                                OnFinishedAnimation(new AnimateEventArgs(finished));
                             }
                         }
                         else

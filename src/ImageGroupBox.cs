@@ -73,11 +73,11 @@ namespace LLJoyGUI
 				new Size(fillBounds.Width - textMargin_ * 2, fillBounds.Height));
 
 			//高さ調整
-			int iviMargin = Math.Max(icon_.Height, txtSize.Height) / 2;
+			int captionCenterY = Math.Max(icon_.Height, txtSize.Height) / 2;
 			//アイコンの表示位置
-			Rectangle iconBounds = new Rectangle(iconMargin_, iviMargin - icon_.Height / 2, icon_.Width, icon_.Height);
+			Rectangle iconBounds = new Rectangle(iconMargin_, captionCenterY - icon_.Height / 2, icon_.Width, icon_.Height);
 			//テキストの表示位置
-			Rectangle txtBounds = new Rectangle(new Point(iconBounds.Right, iviMargin - txtSize.Height / 2), txtSize);
+			Rectangle txtBounds = new Rectangle(new Point(iconBounds.Right, captionCenterY - txtSize.Height / 2), txtSize);
 			//テキストの描画オプション
 			TextFormatFlags txtFmflgs = TextFormatFlags.TextBoxControl |
 						TextFormatFlags.WordBreak |
@@ -112,8 +112,8 @@ namespace LLJoyGUI
 
 			//横線の描画
 			Rectangle box = fillBounds;
-			box.Y = box.Y + iviMargin;
-			box.Height = box.Height - iviMargin;
+			box.Y = box.Y + captionCenterY;
+			box.Height = box.Height - captionCenterY;
 
 			//線部分のRectangle
 			Rectangle leftMost = box;			//縦中央で背景上部から、縦中央で背景右下までのRectangle
@@ -141,10 +141,10 @@ namespace LLJoyGUI
 			}
 
 			//横線の交点を調整
-			iconDest.Y = iconDest.Y + iviMargin;
+			iconDest.Y = iconDest.Y + captionCenterY;
 			// The gap piece is clipped to start below the frame line, so no line is drawn behind
 			// the icon and text while the side borders remain.
-			iconDest.Height = iconDest.Height - (iviMargin - fillBounds.Top);
+			iconDest.Height = iconDest.Height - (captionCenterY - fillBounds.Top);
 
 			// The whole frame is drawn three times, each clipped to one piece, so together they
 			// leave the top line open only under the caption.

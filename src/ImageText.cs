@@ -185,7 +185,7 @@ namespace LLJoyGUI
 			bool imgText = false;  //[ ] 間を取るフラグ
 			string str = ""; //[]で囲まれた文字列、もしくは出力する文字列
 			Bitmap icon = null;  //描画するアイコン
-			SolidBrush bluhs = new SolidBrush(color);
+			SolidBrush brush = new SolidBrush(color);
 
 			for (int i = 0; i < text.Length; i++)
 			{
@@ -214,7 +214,7 @@ namespace LLJoyGUI
 						size.Height = (float)(long)(size.Height + 1.0f);
 						if (size.Width != 0.0f)
 						{
-							g.DrawString(str, font, bluhs, new Rectangle(pos, size.ToSize()), drawFormat_);
+							g.DrawString(str, font, brush, new Rectangle(pos, size.ToSize()), drawFormat_);
 							pos.X += (int)size.Width;
 						}
 						str = "";
@@ -271,11 +271,11 @@ namespace LLJoyGUI
 				size.Height = (float)System.Math.Ceiling(size.Height);
 				if (size.Width != 0.0f)
 				{
-					g.DrawString(str, font, bluhs, new Rectangle(pos, size.ToSize()), drawFormat_);
+					g.DrawString(str, font, brush, new Rectangle(pos, size.ToSize()), drawFormat_);
 					pos.X += (int)size.Width;
 				}
 			}
-			bluhs.Dispose();
+			brush.Dispose();
 			return pos.X;
 		}
 	}

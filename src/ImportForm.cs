@@ -247,8 +247,8 @@ namespace LLJoyGUI
 						textBoxExternalPath.BackEnable(true);
 						textBoxExternalProfile.BackEnable(true);
 						// An external source always uses the profile of the last file that was
-						// loaded; with no file loaded there is no profile and the page list stays
-						// as it is.
+						// loaded; with no file loaded there is no profile and the page list is
+						// emptied.
 						if (porting_ != null) {
 							dp = porting_.profile_;
 						} else {
@@ -520,19 +520,19 @@ namespace LLJoyGUI
 		}
 		private String ExportGroupSelctionDialog() {
 			String savePath = "";
-			SaveFileDialog ofd = new SaveFileDialog();
-			ofd.Title = resource_.GetLabel("Import.SaveGroupDialog", "Please input a external group path");
-			ofd.InitialDirectory = resource_.GetLastImportFolder();
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Title = resource_.GetLabel("Import.SaveGroupDialog", "Please input a external group path");
+			sfd.InitialDirectory = resource_.GetLastImportFolder();
 			// The save dialog offers this file name by default.
-			ofd.FileName = "Export.grp";
-			ofd.Filter = resource_.GetMessage("Export.GroupExtention", "export group(*.grp)") + "|*.grp|" + resource_.GetMessage("Import.AllFile", "all files(*.*)") + "|*.*";
-			ofd.RestoreDirectory = true;			
-			if (ofd.ShowDialog() == DialogResult.OK) {
-				savePath  = ofd.FileName; //ファイル名を保持する
+			sfd.FileName = "Export.grp";
+			sfd.Filter = resource_.GetMessage("Export.GroupExtention", "export group(*.grp)") + "|*.grp|" + resource_.GetMessage("Import.AllFile", "all files(*.*)") + "|*.*";
+			sfd.RestoreDirectory = true;			
+			if (sfd.ShowDialog() == DialogResult.OK) {
+				savePath  = sfd.FileName; //ファイル名を保持する
 				resource_.SetLastImportFolder(Path.GetDirectoryName(savePath));
 			}
 			
-			ofd.Dispose();
+			sfd.Dispose();
 			
 			return savePath;
 		}
@@ -578,9 +578,9 @@ namespace LLJoyGUI
 		private void OnImportGroup(object sender, EventArgs e){
 			if (update_ == true) return;
 			// An empty path from the dialog means it was cancelled, and nothing happens.
-			String savePath = ImportGroupSelctionDialog();
-			if (!savePath.IsEmpty()) {
-				DataPoringGroup pg = DataPoringGroup.Import(savePath);
+			String importPath = ImportGroupSelctionDialog();
+			if (!importPath.IsEmpty()) {
+				DataPoringGroup pg = DataPoringGroup.Import(importPath);
 				if (pg != null) {
 					update_ = true;
 					foreach (DataGroup group in pg.group_) {
