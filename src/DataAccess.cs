@@ -745,10 +745,10 @@ namespace LLJoyGUI
             // The launch code is read from the executable path and is later used to find this
             // process by code.
             process.launchCode_ = wrapper.GetLaunchCode(path);
-            process_.Add(process);
             if ( wrapper.AddProcess(path, name, profName) == -1){
                 return null;
             }
+            process_.Add(process);
 
             SortProcess();
             UpdateTree();
@@ -773,7 +773,6 @@ namespace LLJoyGUI
             if (target == null){
                 return null;
             }
-            target.profile_ = profName;
             // If the engine does not know this process yet, for example because it had no profile
             // and was skipped at start, it is added instead of updated.
             if ( wrapper.UpdateProcess(path, target.name_, profName) == false)
@@ -782,6 +781,7 @@ namespace LLJoyGUI
                     return null;
                 }
             }
+            target.profile_ = profName;
             SortProcess();
             UpdateTree();
             return target;

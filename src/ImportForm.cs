@@ -66,10 +66,10 @@ namespace LLJoyGUI
 		        if (form_ != null) {
 					comboBoxInternalProfile.Items.AddRange(form_.data_.profile_.Select(p => p.name_).ToArray());
 					if (comboBoxInternalProfile.Items.Count > 0) {
-						if (selectProfile_ != null) {
+						if (profile_ != null) {
 							// The profile is matched by name to find its combo position. If no
 							// name matches, the index stays -1 and no selection is made.
-							var q = form_.data_.profile_.Select((p,i) => new { name_ = p.name_, i = i}).FirstOrDefault(o => o.name_ == selectProfile_.name_);
+							var q = form_.data_.profile_.Select((p,i) => new { name_ = p.name_, i = i}).FirstOrDefault(o => o.name_ == profile_.name_);
 							int index = (q != null)? q.i : -1;
 							if (index != -1) {
 								comboBoxInternalProfile.SelectedIndex = index;

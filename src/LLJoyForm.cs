@@ -307,6 +307,7 @@ namespace LLJoyGUI {
 						string text = resource_.GetMessage("Form.NotPermit", "Cannot boot by this process: ");
 						text += parentProcess.ProcessName;
 						ErrorExit(text);
+						return;
 					} else {
 						Wrapper.Log("bootby: " + parent);
 					}

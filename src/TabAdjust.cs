@@ -898,7 +898,10 @@ namespace LLJoyGUI {
                     pto.SetItemChecked(i, true);
                 }
             }
-            PairChangeSub();
+            if (comboBoxAdjustPairX.SelectedIndex != -1
+            && comboBoxAdjustPairY.SelectedIndex != -1) {
+                PairChangeSub();
+            }
             update_ = false;
             form_.EnableTreeEvent();
         }

@@ -43,8 +43,8 @@ namespace LLJoyGUI
         private static extern int EnumWindows(
             EnumerateWindowsCallback lpEnumFunc, int lParam);
         /// <summary>
-        /// Enumeration stops at the first window of the process that has a non-empty title.
-        /// targetHwnds_ is set only if that window's title equals targetTitle_.
+        /// Enumeration stops at the first window of the process whose title equals targetTitle_,
+        /// and targetHwnds_ is set to it.
         /// </summary>
         public static int EnumWindowsCB(IntPtr hWnd, int lParam)
         {
@@ -62,8 +62,8 @@ namespace LLJoyGUI
                     if (sb.ToString() == targetTitle_)
                     {
                         targetHwnds_ = hWnd;
+                        return 0;	//	EnumWindowsを中断する
                     }
-                    return 0;	//	EnumWindowsを中断する
                 }
             }
             return 1;	//	EnumWindowsを継続する

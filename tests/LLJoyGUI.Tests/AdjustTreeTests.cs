@@ -239,6 +239,17 @@ namespace LLJoyGUI.Tests
                     Assert.Contains("6253=6263", saved);
                     Assert.Contains("20000=10000", saved);
                 }
+                // A stored pad without pairs leaves both pair combos empty; checking an assigned
+                // function must still work.
+                const string NoPairs = "<LLJoy><Joysticks><Joystick><XInput>true</XInput><Assign>0</Assign><Guid>{GUID-A}</Guid></Joystick></Joysticks></LLJoy>";
+                using (var app = new App(seed: a => { Directory.CreateDirectory(a.UserFolder); File.WriteAllText(a.DataPath, NoPairs); }))
+                {
+                    ShowAdjust(app);
+                    Assert.Equal(-1, Adjust<ComboBox>(app, "comboBoxAdjustPairX").SelectedIndex);
+                    var assigned = Adjust<CheckedListBox>(app, "checkedListBoxAdjustFunc");
+                    assigned.SetItemChecked(assigned.Items.IndexOf("[BTN05]"), true);
+                    Assert.Equal(new object[] { "[BTN05]" }, assigned.CheckedItems.Cast<object>());
+                }
             });
         }
 

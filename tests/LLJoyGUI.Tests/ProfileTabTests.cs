@@ -553,9 +553,11 @@ namespace LLJoyGUI.Tests
                     SetWait(app, "Alpha", "[BTN01]", 300);
                     Select(app, Function(app, "Beta", "[BTN01]").GetNode());
                     bool groupExport = true;
+                    string opened = null;
                     Answer(app, () => app.Find<Button>("buttonKeyImport").PerformClick(),
                         f => Is(f, () =>
                         {
+                            opened = app.Find<ComboBox>("comboBoxInternalProfile", f).Text;
                             app.Find<RadioButton>("radioImportGroup", f).Checked = true;
                             groupExport = app.Find<Button>("buttonExportGroup", f).Enabled;
                             app.Find<RadioButton>("radioImportFunction", f).Checked = true;
@@ -566,6 +568,7 @@ namespace LLJoyGUI.Tests
                         }),
                         f => Is(f, () => app.Find<Button>("buttonClose", f).PerformClick()));
 
+                    Assert.Equal("Beta", opened); // the dialog opens on the Key tab's profile
                     Assert.False(groupExport); // closed by the licence
                     Assert.Equal("Overwrite selected functions?", app.Messages.Last());
                     Assert.Equal("[BTN01]=[Keyboard][Wait]300 ", Function(app, "Beta", "[BTN01]").GetNode().Text.TrimStart('*'));
