@@ -898,10 +898,7 @@ namespace LLJoyGUI {
                     pto.SetItemChecked(i, true);
                 }
             }
-            if (comboBoxAdjustPairX.SelectedIndex != -1
-            && comboBoxAdjustPairY.SelectedIndex != -1) {
-                PairChangeSub();
-            }
+            PairChangeSub();
             update_ = false;
             form_.EnableTreeEvent();
         }
@@ -913,6 +910,7 @@ namespace LLJoyGUI {
         void PairChangeSub() {
             if (joystick_ == null) return;
             if (selectedPair_ == -1) return;
+            if (comboBoxAdjustPairX.SelectedIndex == -1 || comboBoxAdjustPairY.SelectedIndex == -1) return;
 
             form_.DisableTreeEvent();
             AxisPair pitem = form_.axisBtn_.GetPairList(joystick_.xinput_).FirstOrDefault(p => p.IconizeName() == (string)listBoxPair.Items[selectedPair_]);
